@@ -34,11 +34,12 @@ namespace GameData.Tests
 			return this;
 		}
 
-		public int Length { get { writer.Flush(); return (int)stream.Length; } }
-
-		public byte[] Bytes() { writer.Flush(); return stream.ToArray(); }
-
-		public TdrReadBuf Buf() { byte[] bytes = Bytes(); return new TdrReadBuf(bytes, bytes.Length); }
+		public TdrReadBuf Buf()
+		{
+			writer.Flush();
+			byte[] bytes = stream.ToArray();
+			return new TdrReadBuf(bytes, bytes.Length);
+		}
 
 		/// <summary>Text of a C string buffer, up to its NUL.</summary>
 		public static string Text(byte[] buffer)

@@ -342,13 +342,13 @@ namespace PkgCS {
             {
                 return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            // Only the leading bytes of the default are written. Bytes after them keep what the
-            // array already held, so a zero terminator relies on the fresh array from the
-            // constructor.
+            // The default is copied and then terminated, so a longer text left by an earlier load
+            // does not show through after it.
             for ( int i0 = 0; i0 < bszszExtra.GetLength( 0); i0++)
             {
                 szExtra[i0] = bszszExtra[i0];
             }
+            szExtra[bszszExtra.GetLength( 0)] = 0;
             return ret;
         }
         public tsf4g_tdr_csharp.TdrError.ErrorType load(ref tsf4g_tdr_csharp.TdrReadBuf srcBuf, uint cutVer)
@@ -395,6 +395,7 @@ namespace PkgCS {
                 {
                     szExtra[i0] = bszszExtra[i0];
                 }
+                szExtra[bszszExtra.GetLength( 0)] = 0;
             }
             return ret;
         }

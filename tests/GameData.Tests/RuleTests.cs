@@ -64,6 +64,14 @@ namespace GameData.Tests
 			var status = new AccountStatus();
 			Assert.Equal(4, LoadAt(status, new Wire().I(3).Str("banned"), 9));
 			Assert.Equal("NULL", Text(status.szExtra));
+
+			// Reused after a version-10 load of a longer text, as a caller reuses a record.
+			Assert.Equal(14, LoadAt(status, new Wire().I(3).Str("suspended"), 10));
+			Assert.Equal(4, LoadAt(status, new Wire().I(3), 9));
+			Assert.Equal("NULL", Text(status.szExtra));
+			Assert.Equal(14, LoadAt(status, new Wire().I(3).Str("suspended"), 10));
+			Assert.Equal(Ok, status.construct());
+			Assert.Equal("NULL", Text(status.szExtra));
 		}
 
 		[Fact]

@@ -221,7 +221,7 @@ namespace PkgCS
     /// <summary>
     /// Versioned record with BASEVERSION 14 and CURRVERSION 33. distancearray is present from 16;
     /// iToprankscore, iLastrewardscore and iCurrewardscore from 33. A version-33 layout is 4×4 +
-    /// 3×10×4 + 4 + 3×4 = 152 bytes, and version 14 or 15 is 112 bytes.
+    /// 3×10×4 + 4 + 3×4 = 152 bytes, and version 14 or 15 is 100 bytes.
     /// </summary>
     public class pvpItemInfo : tsf4g_csharp_interface
     {
@@ -309,7 +309,7 @@ namespace PkgCS
             }
             
             // Below version 16 the distance list is absent on the wire. Skipping the loop keeps
-            // the remaining reads aligned, and distancearray keeps whatever values it held before.
+            // the remaining reads aligned, and distancearray is set to 0.
             if (cutVer >= VERSION_distancearray)
             {
                 for (int i=0; i<10; i++)
@@ -319,6 +319,13 @@ namespace PkgCS
                     {
                         return iRet;
                     }
+                }
+            }
+            else 
+            {
+                for (int i=0; i<10; i++)
+                {
+                    this.distancearray[i] = 0;
                 }
             }
             
@@ -337,7 +344,7 @@ namespace PkgCS
                 return iRet;
             }
             
-            // Unlike distancearray, this field and the two after it are set to 0 when absent, so
+            // Like distancearray, this field and the two after it are set to 0 when absent, so
             // older data never leaves a value from a previous load.
             if (cutVer >= VERSION_iToprankscore)
             {

@@ -128,6 +128,9 @@ namespace GameData.Tests
 			Assert.Equal(9, item.distancearray[9]);
 			Assert.Equal(19, item.resultarray[9]);
 			Assert.Equal(0, item.iToprankscore);
+
+			Assert.Equal(100, LoadAt(item, v14, 14));
+			Assert.Equal(0, item.distancearray[9]);
 		}
 
 		[Fact]

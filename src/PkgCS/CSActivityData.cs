@@ -89,29 +89,25 @@ namespace PkgCS
 		
 			// The limit must match the buffer allocated in the constructor (256), otherwise the
 			// read bound and the array size disagree.
-			int iszActivityName = 256;
-			iRet = srcBuf.readCString(ref szActivityName, iszActivityName);
+			iRet = srcBuf.readCString(ref szActivityName, 256);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 		
-			int iszActivityTitle = 256;
-			iRet = srcBuf.readCString(ref szActivityTitle, iszActivityTitle);
+			iRet = srcBuf.readCString(ref szActivityTitle, 256);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 		
-			int iszActivityContent = 1024;
-			iRet = srcBuf.readCString(ref szActivityContent, iszActivityContent);
+			iRet = srcBuf.readCString(ref szActivityContent, 1024);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 		
-			int iszActivityUrl = 1024;
-			iRet = srcBuf.readCString(ref szActivityUrl, iszActivityUrl);
+			iRet = srcBuf.readCString(ref szActivityUrl, 1024);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -146,8 +142,7 @@ namespace PkgCS
 				return iRet;
 			}
 		
-			int iszShowJump = 1024;
-			iRet = srcBuf.readCString(ref szShowJump, iszShowJump);
+			iRet = srcBuf.readCString(ref szShowJump, 1024);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

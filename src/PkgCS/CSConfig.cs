@@ -321,8 +321,7 @@ namespace PkgCS {
     {
         public AccountStatus()
         {
-            // The 128-byte size must match size_szExtra in load, because readCString is given that
-            // bound.
+            // The 128-byte size must match the bound that load passes to readCString.
             szExtra = new byte[128];
         }
 
@@ -374,8 +373,7 @@ namespace PkgCS {
             {
                 // The bound passed here is the array length from the constructor. Changing one
                 // without the other breaks the read.
-                int size_szExtra = 128;
-                ret = srcBuf.readCString(ref szExtra, size_szExtra);
+                ret = srcBuf.readCString(ref szExtra, 128);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
                     return  ret;

@@ -73,8 +73,7 @@ namespace PkgCS
 			}
 		
 			// Open id is a C string bounded by the 64-byte buffer allocated in the constructor.
-			int iszOpenid = 64;
-			iRet = srcBuf.readCString(ref szOpenid, iszOpenid);
+			iRet = srcBuf.readCString(ref szOpenid, 64);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

@@ -51,15 +51,13 @@ namespace PkgCS
 				return iRet;
 			}
 		
-			int iszName = 64;
-			iRet = srcBuf.readCString(ref szName, iszName);
+			iRet = srcBuf.readCString(ref szName, 64);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 		
-			int iszDesc = 256;
-			iRet = srcBuf.readCString(ref szDesc, iszDesc);
+			iRet = srcBuf.readCString(ref szDesc, 256);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

@@ -85,10 +85,9 @@ namespace PkgCS
 			iRet = srcBuf.readInt32(ref iFlag);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
-			int MaxSize256 = 256;
 			// The string read is bounded by 256, matching the szUrl buffer allocated in the
 			// constructor; changing one without the other breaks the bound.
-			iRet = srcBuf.readCString(ref szUrl, MaxSize256);
+			iRet = srcBuf.readCString(ref szUrl, 256);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 			return iRet;
@@ -491,15 +490,13 @@ namespace PkgCS
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 			// Both strings are bounded by 256, matching the buffers allocated in the constructor.
-			int MaxSize256 = 256;
-			iRet = srcBuf.readCString(ref szChargePF, MaxSize256);
+			iRet = srcBuf.readCString(ref szChargePF, 256);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 			iRet = srcBuf.readInt32(ref iMaxActPerDay);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
-			int ucMaxSize256 = 256;
-			iRet = srcBuf.readCString(ref szIOSRankUrl, ucMaxSize256);
+			iRet = srcBuf.readCString(ref szIOSRankUrl, 256);
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;
 			iRet = srcBuf.readInt32(ref iMaxInviteLowPerDay);

@@ -61,8 +61,7 @@ namespace PkgCS
             {   
                 // Each readCString call is given a 64-byte capacity, which matches each
                 // aszFriends[i].
-                Int32 iSizeOfaszFriends = 64;
-                iRet = srcBuf.readCString( ref  this.aszFriends[i], iSizeOfaszFriends);
+                iRet = srcBuf.readCString( ref  this.aszFriends[i], 64);
                 if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
                 {
                     return iRet;
@@ -446,8 +445,7 @@ namespace PkgCS
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             
-            Int32 iSizeOfszMatchrival = 64;
-            iRet = srcBuf.readCString( ref  this.szMatchrival, iSizeOfszMatchrival);
+            iRet = srcBuf.readCString( ref  this.szMatchrival, 64);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

@@ -816,8 +816,7 @@ namespace PkgCS
 
             // The limit passed to readCString equals the allocated length of szPackName. Raising
             // one without the other breaks that match.
-            int szPackName_B = (int)64;
-            iRet = srcBuf.readCString(ref szPackName,szPackName_B);
+            iRet = srcBuf.readCString(ref szPackName, 64);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -826,8 +825,7 @@ namespace PkgCS
 
             // The same rule applies here: this must stay equal to the 256 bytes allocated for
             // szPackDesc.
-            int szPackDesc_B = (int)256;
-            iRet = srcBuf.readCString(ref szPackDesc,szPackDesc_B);
+            iRet = srcBuf.readCString(ref szPackDesc, 256);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

@@ -54,21 +54,12 @@ public class CharacterBuffData : tsf4g_csharp_interface
 		// failing read returns its error.
 		terr = srcBuf.readInt32(ref iID);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terr)			return terr;
-		{
-			// Each string count must equal the array size set in the constructor (93, 256, 93).
-			int count = 93;
-			terr = srcBuf.readCString(ref szName, count);
-		}
+		// Each string bound must equal the array size set in the constructor (93, 256, 93).
+		terr = srcBuf.readCString(ref szName, 93);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terr)			return terr;
-		{
-			int count = 256;
-			terr = srcBuf.readCString(ref szDesc, count);
-		}
+		terr = srcBuf.readCString(ref szDesc, 256);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terr)			return terr;
-		{
-			int count = 93;
-			terr = srcBuf.readCString(ref szIcon, count);
-		}
+		terr = srcBuf.readCString(ref szIcon, 93);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terr)			return terr;
 		terr = srcBuf.readInt32(ref iBuffOrder);
 		if (TdrError.ErrorType.TDR_NO_ERROR != terr)			return terr;

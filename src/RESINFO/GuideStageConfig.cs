@@ -76,8 +76,7 @@ namespace RESINFO
 
             // The limit passed here must not exceed the array size set in the constructor, or the
             // read could outrun it.
-            int szEmbedMiniScript_Len = 512;
-            iRet = srcBuf.readCString(ref szEmbedMiniScript, szEmbedMiniScript_Len);
+            iRet = srcBuf.readCString(ref szEmbedMiniScript, 512);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

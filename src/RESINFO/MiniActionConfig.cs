@@ -49,22 +49,19 @@ namespace RESINFO
 
             // The three scripts are read in begin, action, end order, which is the order they
             // appear in the buffer.
-            int szBeginEventScript_Len = 512;
-            iRet = srcBuf.readCString(ref szBeginEventScript, szBeginEventScript_Len);
+            iRet = srcBuf.readCString(ref szBeginEventScript, 512);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            int szActionScript_Len = 512;
-            iRet = srcBuf.readCString(ref szActionScript, szActionScript_Len);
+            iRet = srcBuf.readCString(ref szActionScript, 512);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
             }
 
-            int szEndEventScript_Len = 512;
-            iRet = srcBuf.readCString(ref szEndEventScript, szEndEventScript_Len);
+            iRet = srcBuf.readCString(ref szEndEventScript, 512);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

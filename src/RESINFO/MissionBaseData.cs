@@ -75,8 +75,7 @@ namespace RESINFO
             
             // szRare lies between iEnd and iRole, so its string read decides where the following
             // ints begin.
-            int szRare_Len = 93;
-            iRet = srcBuf.readCString(ref szRare, szRare_Len);
+            iRet = srcBuf.readCString(ref szRare, 93);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -101,8 +100,7 @@ namespace RESINFO
             }
 
             // szDesc allows up to 256 bytes, the largest string in this record.
-            int szDesc_Len = 256;
-            iRet = srcBuf.readCString(ref szDesc, szDesc_Len);
+            iRet = srcBuf.readCString(ref szDesc, 256);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;
@@ -115,8 +113,7 @@ namespace RESINFO
             }
 
             // szParam2 is a string, unlike iParam1, and uses the same 93-byte limit as szRare.
-            int szParam2_Len = 93;
-            iRet = srcBuf.readCString(ref szParam2, szParam2_Len);
+            iRet = srcBuf.readCString(ref szParam2, 93);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

@@ -480,8 +480,7 @@ namespace RESINFO
             }
             // The string length passed to the reader equals the szName buffer size; the two must
             // change together.
-            int iCharLen = 64;
-            iRet = srcBuf.readCString(ref this.szName, iCharLen);
+            iRet = srcBuf.readCString(ref this.szName, 64);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return (iRet);
@@ -577,15 +576,13 @@ namespace RESINFO
             {
                 return (iRet);
             }
-            int iCharLen1 = 64;
-            iRet = srcBuf.readCString(ref this.szTeachSpriteName, iCharLen1);
+            iRet = srcBuf.readCString(ref this.szTeachSpriteName, 64);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return (iRet);
             }
             // szTeachDesc uses 200, not 64; this is the only string field with a different length.
-            int iCharLen2 = 200;
-            iRet = srcBuf.readCString(ref this.szTeachDesc, iCharLen2);
+            iRet = srcBuf.readCString(ref this.szTeachDesc, 200);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return (iRet);
@@ -970,8 +967,7 @@ namespace RESINFO
                 return (iRet);
             }
             // The length equals the szOpenTime buffer size; keep the two in step.
-            int iCharLen = 32;
-            iRet = srcBuf.readCString(ref this.szOpenTime, iCharLen);
+            iRet = srcBuf.readCString(ref this.szOpenTime, 32);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return (iRet);

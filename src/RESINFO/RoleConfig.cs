@@ -82,8 +82,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 
 	// Name is read as a C string bounded to 93 bytes, the same size allocated in the constructor.
-	int current_szRoleName_num = 93;
-	ret = srcBuf.readCString(ref szRoleName, current_szRoleName_num);
+	ret = srcBuf.readCString(ref szRoleName, 93);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
@@ -156,8 +155,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 
 	// Skill name uses a 128-byte bound matching its buffer.
-	int current_szSkillName_num = 128;
-	ret = srcBuf.readCString(ref szSkillName, current_szSkillName_num);
+	ret = srcBuf.readCString(ref szSkillName, 128);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
@@ -212,8 +210,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 
 	// Voice prefix is bounded to 64 bytes; the iVo fields after it are read in this exact order.
-	int current_szVoPrefix_num = 64;
-	ret = srcBuf.readCString(ref szVoPrefix, current_szVoPrefix_num);
+	ret = srcBuf.readCString(ref szVoPrefix, 64);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;

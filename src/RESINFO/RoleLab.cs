@@ -48,30 +48,26 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 	return ret;
 }
 
-	int current_szPrecureName_num = 64;
-	ret = srcBuf.readCString(ref szPrecureName, current_szPrecureName_num);
+	ret = srcBuf.readCString(ref szPrecureName, 64);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
 }
 
-	int current_szCharacterName_num = 64;
-	ret = srcBuf.readCString(ref szCharacterName, current_szCharacterName_num);
+	ret = srcBuf.readCString(ref szCharacterName, 64);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
 }
 
-	int current_szSchoolName_num = 128;
-	ret = srcBuf.readCString(ref szSchoolName, current_szSchoolName_num);
+	ret = srcBuf.readCString(ref szSchoolName, 128);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
 }
 
 	// The description has the largest bound, 800 bytes.
-	int current_szCharacterDESC_num = 800;
-	ret = srcBuf.readCString(ref szCharacterDESC, current_szCharacterDESC_num);
+	ret = srcBuf.readCString(ref szCharacterDESC, 800);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;

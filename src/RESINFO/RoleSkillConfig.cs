@@ -141,8 +141,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 
 	// Description is bounded to 256 bytes, matching the buffer.
-	int current_szDesc_num = 256;
-	ret = srcBuf.readCString(ref szDesc, current_szDesc_num);
+	ret = srcBuf.readCString(ref szDesc, 256);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;

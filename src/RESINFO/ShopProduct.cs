@@ -68,15 +68,13 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 	return ret;
 }
 
-	int current_szRealName_num = 64;
-	ret = srcBuf.readCString(ref szRealName, current_szRealName_num);
+	ret = srcBuf.readCString(ref szRealName, 64);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
 }
 
-	int current_szDesc_num = 256;
-	ret = srcBuf.readCString(ref szDesc, current_szDesc_num);
+	ret = srcBuf.readCString(ref szDesc, 256);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
@@ -102,8 +100,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 
 	// The purchase-effect string has the largest bound, 512 bytes, and sits between dwInstantUse
 	// and dwStockLimit.
-	int current_szPurchaseEffect_num = 512;
-	ret = srcBuf.readCString(ref szPurchaseEffect, current_szPurchaseEffect_num);
+	ret = srcBuf.readCString(ref szPurchaseEffect, 512);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;

@@ -148,8 +148,7 @@ if (BASEVERSION > cutVer)
 	return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 }
 
-	int current_szName_num = 64;
-	ret = srcBuf.readCString(ref szName, current_szName_num);
+	ret = srcBuf.readCString(ref szName, 64);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
@@ -305,15 +304,13 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 	return ret;
 }
 
-	int current_szTeachSpriteName_num = 64;
-	ret = srcBuf.readCString(ref szTeachSpriteName, current_szTeachSpriteName_num);
+	ret = srcBuf.readCString(ref szTeachSpriteName, 64);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
 }
 
-	int current_szTeachDesc_num = 200;
-	ret = srcBuf.readCString(ref szTeachDesc, current_szTeachDesc_num);
+	ret = srcBuf.readCString(ref szTeachDesc, 200);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
@@ -334,8 +331,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 }
 
 	// The node flag is bounded to 16 bytes.
-	int current_szNodeFlag_num = 16;
-	ret = srcBuf.readCString(ref szNodeFlag, current_szNodeFlag_num);
+	ret = srcBuf.readCString(ref szNodeFlag, 16);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;
@@ -417,8 +413,7 @@ if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 
 	// Bonus IDs are stored as a 32-byte C string rather than an integer array; iBonusCount is read
 	// just before it and does not limit this read.
-	int current_szBonusIds_num = 32;
-	ret = srcBuf.readCString(ref szBonusIds, current_szBonusIds_num);
+	ret = srcBuf.readCString(ref szBonusIds, 32);
 if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
 {
 	return ret;

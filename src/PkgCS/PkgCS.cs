@@ -243,7 +243,7 @@ namespace PkgCS
 			iPVEXUnlockGameCount = 0;
 			// Enabled by default, so an older table without this block leaves the mode on rather
 			// than off.
-			iPVEXEnable = (int)1;
+			iPVEXEnable = 1;
 			return iRet;
 		}
 		public TdrError.ErrorType load(ref TdrReadBuf srcBuf,uint cutVer)
@@ -325,10 +325,10 @@ namespace PkgCS
 		public TdrError.ErrorType construct()
 		{
 			TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
-			iSampleSwitch = (int)1;
-			iSampleInterval = (int)1000;
-			iSampleControl = (int)6;
-			iSampleCount = (int)20;
+			iSampleSwitch = 1;
+			iSampleInterval = 1000;
+			iSampleControl = 6;
+			iSampleCount = 20;
 			return iRet;
 		}
 		public TdrError.ErrorType load(ref TdrReadBuf srcBuf,uint cutVer)
@@ -456,7 +456,7 @@ namespace PkgCS
 				return iRet;
 			// 100 is the default here, and load reuses that same value for versions below 15; keep
 			// both in step.
-			iPVPPointConsume = (int)100;
+			iPVPPointConsume = 100;
 			iRet = stChallengereward.construct();
 			if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
 				return iRet;

@@ -35,7 +35,7 @@ public class CharacterBuffData : tsf4g_csharp_interface
 		iEffectType = 0;
 		iValue = 0;
 		// Effect index defaults to 250 rather than zero before load overwrites it.
-		bEffectIndex = (byte)250;
+		bEffectIndex = 250;
 		return terr;
 	}
 	public TdrError.ErrorType load( ref TdrReadBuf srcBuf, uint cutVer)

@@ -29,8 +29,7 @@ namespace PkgCS
             // union members untouched.
             this.iDataType = 0;
             
-            long selector = this.iDataType;
-            iRet = this.stActData.construct(selector);
+            iRet = this.stActData.construct(this.iDataType);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR) {
                 return iRet;
             }
@@ -62,8 +61,7 @@ namespace PkgCS
             
             // The int tag widens to long for the union's selector; a negative or unknown tag loads
             // nothing and still succeeds.
-            long selector = this.iDataType;
-            iRet = this.stActData.load(selector, ref srcBuf, cutVer);
+            iRet = this.stActData.load(this.iDataType, ref srcBuf, cutVer);
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             {
                 return iRet;

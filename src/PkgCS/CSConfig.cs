@@ -910,10 +910,9 @@ namespace PkgCS {
             {
                 return  ret;
             }
-            // The byte is widened to long only to match the union's selector parameter. Values
-            // range from 0 to 255, and every value of 3 or more takes the reserve branch.
-            long sbType = (long)bType;
-            ret = stInfo.load(sbType, ref srcBuf, cutVer);
+            // The byte widens to the union's long selector. Values range from 0 to 255, and every
+            // value of 3 or more takes the reserve branch.
+            ret = stInfo.load(bType, ref srcBuf, cutVer);
             if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
             {
                 return  ret;

@@ -182,8 +182,7 @@ namespace PkgCS
 			
 			// The body selector comes from the header, so the header has to be constructed or
 			// loaded first.
-			long BodySelector = stHead.dwCmd;
-			iRet = stBody.construct(BodySelector);
+			iRet = stBody.construct(stHead.dwCmd);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
@@ -226,8 +225,7 @@ namespace PkgCS
 			{
 				return iRet;
 			}
-			long BodySelector = stHead.dwCmd;
-			iRet = stBody.load(BodySelector, ref srcBuf, cutVer );
+			iRet = stBody.load(stHead.dwCmd, ref srcBuf, cutVer );
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;

@@ -333,21 +333,20 @@ namespace PkgCS {
             tsf4g_tdr_csharp.TdrError.ErrorType ret =  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
             iStatus = 0;
             // The default text is the four ASCII characters "NULL", not a null reference.
-            string szszExtra = "NULL";
-            byte[] bszszExtra = System.Text.Encoding.ASCII.GetBytes( szszExtra);
+            byte[] defaultExtra = System.Text.Encoding.ASCII.GetBytes("NULL");
             // The length check leaves at least one byte spare in the 128-byte array for a
             // terminator. The default text uses 4 of the 127 usable bytes.
-            if (bszszExtra.GetLength( 0) > szExtra.GetLength( 0) - 1)
+            if (defaultExtra.GetLength( 0) > szExtra.GetLength( 0) - 1)
             {
                 return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // The default is copied and then terminated, so a longer text left by an earlier load
             // does not show through after it.
-            for ( int i0 = 0; i0 < bszszExtra.GetLength( 0); i0++)
+            for ( int i0 = 0; i0 < defaultExtra.GetLength( 0); i0++)
             {
-                szExtra[i0] = bszszExtra[i0];
+                szExtra[i0] = defaultExtra[i0];
             }
-            szExtra[bszszExtra.GetLength( 0)] = 0;
+            szExtra[defaultExtra.GetLength( 0)] = 0;
             return ret;
         }
         public tsf4g_tdr_csharp.TdrError.ErrorType load(ref tsf4g_tdr_csharp.TdrReadBuf srcBuf, uint cutVer)
@@ -383,17 +382,16 @@ namespace PkgCS {
             {
                 // This repeats construct's default so that records from before version 10 look the
                 // same as freshly constructed ones.
-                string szszExtra = "NULL";
-                byte[] bszszExtra = System.Text.Encoding.ASCII.GetBytes( szszExtra);
-                if (bszszExtra.GetLength( 0) > szExtra.GetLength( 0) - 1)
+                byte[] defaultExtra = System.Text.Encoding.ASCII.GetBytes("NULL");
+                if (defaultExtra.GetLength( 0) > szExtra.GetLength( 0) - 1)
                 {
                     return  tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
                 }
-                for ( int i0 = 0; i0 < bszszExtra.GetLength( 0); i0++)
+                for ( int i0 = 0; i0 < defaultExtra.GetLength( 0); i0++)
                 {
-                    szExtra[i0] = bszszExtra[i0];
+                    szExtra[i0] = defaultExtra[i0];
                 }
-                szExtra[bszszExtra.GetLength( 0)] = 0;
+                szExtra[defaultExtra.GetLength( 0)] = 0;
             }
             return ret;
         }
